@@ -47,6 +47,11 @@ namespace RTLTMPro
             FastStringBuilder.NativeMethodInfoPtr_Copy_Private_Static_Void_Il2CppStructArray_1_Int32_Il2CppStructArray_1_Int32_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<FastStringBuilder>.NativeClassPtr, 100663334);
         }
 
+        /// <summary>
+        /// Whether RTLSupport.RTLFixer keeps digits in their own order, as left-to-right text.
+        /// </summary>
+        public static bool stopUnicodes;
+
         public unsafe int Length
         {
             [CallerCount(5)]

@@ -1,0 +1,147 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using RTLTMPro;
+
+namespace RTLSupport;
+
+/// <summary>
+/// Puts right-to-left text into the visual order that a left-to-right renderer shows, and shapes Arabic and Farsi letters.
+/// </summary>
+public static class RTLFixer
+{
+    /// <summary>
+    /// The isolated presentation form of each Arabic and Farsi letter, and how many forms it has:
+    /// 1 joins no neighbour, 2 joins only the letter before it, 4 joins both. The final, initial
+    /// and medial forms follow the isolated one, in that order.
+    /// </summary>
+    private static readonly Dictionary<char, (int Isolated, int Forms)> Letters = new()
+    {
+        ['\u0621'] = (0xFE80, 1), ['\u0622'] = (0xFE81, 2), ['\u0623'] = (0xFE83, 2), ['\u0624'] = (0xFE85, 2),
+        ['\u0625'] = (0xFE87, 2), ['\u0626'] = (0xFE89, 4), ['\u0627'] = (0xFE8D, 2), ['\u0628'] = (0xFE8F, 4),
+        ['\u0629'] = (0xFE93, 2), ['\u062A'] = (0xFE95, 4), ['\u062B'] = (0xFE99, 4), ['\u062C'] = (0xFE9D, 4),
+        ['\u062D'] = (0xFEA1, 4), ['\u062E'] = (0xFEA5, 4), ['\u062F'] = (0xFEA9, 2), ['\u0630'] = (0xFEAB, 2),
+        ['\u0631'] = (0xFEAD, 2), ['\u0632'] = (0xFEAF, 2), ['\u0633'] = (0xFEB1, 4), ['\u0634'] = (0xFEB5, 4),
+        ['\u0635'] = (0xFEB9, 4), ['\u0636'] = (0xFEBD, 4), ['\u0637'] = (0xFEC1, 4), ['\u0638'] = (0xFEC5, 4),
+        ['\u0639'] = (0xFEC9, 4), ['\u063A'] = (0xFECD, 4), ['\u0641'] = (0xFED1, 4), ['\u0642'] = (0xFED5, 4),
+        ['\u0643'] = (0xFED9, 4), ['\u0644'] = (0xFEDD, 4), ['\u0645'] = (0xFEE1, 4), ['\u0646'] = (0xFEE5, 4),
+        ['\u0647'] = (0xFEE9, 4), ['\u0648'] = (0xFEED, 2), ['\u0649'] = (0xFEEF, 2), ['\u064A'] = (0xFEF1, 4),
+        ['\u067E'] = (0xFB56, 4), ['\u0686'] = (0xFB7A, 4), ['\u0698'] = (0xFB8A, 2), ['\u06A9'] = (0xFB8E, 4),
+        ['\u06AF'] = (0xFB92, 4), ['\u06CC'] = (0xFBFC, 4),
+    };
+
+    /// <summary>
+    /// The isolated form of the Lam-Alef ligature for each Alef that can follow a Lam; its final form follows it.
+    /// </summary>
+    private static readonly Dictionary<char, int> LamAlef = new()
+    {
+        ['\u0622'] = 0xFEF5, ['\u0623'] = 0xFEF7, ['\u0625'] = 0xFEF9, ['\u0627'] = 0xFEFB,
+    };
+
+    /// <summary>
+    /// Shapes the Arabic and Farsi letters of every line and puts the line into visual order.
+    /// </summary>
+    /// <param name="input">The text to fix; null gives an empty string.</param>
+    /// <param name="farsi">Whether Yeh takes the Farsi form at its isolated and final forms.</param>
+    /// <param name="useHinduNumbers">Every caller passes false: digits stay as they are written.</param>
+    public static string Fix(string input, bool farsi, bool useHinduNumbers)
+    {
+        return Reorder(Shape(input ?? string.Empty, farsi), true);
+    }
+
+    /// <summary>
+    /// Puts each line that holds a Hebrew or Arabic letter into visual order, and leaves the others as they are.
+    /// </summary>
+    /// <param name="input">The text to fix; null gives an empty string.</param>
+    /// <param name="useHinduNumbers">Every caller passes false: digits stay as they are written.</param>
+    public static string HebrewFix(string input, bool useHinduNumbers)
+    {
+        return Reorder(input ?? string.Empty, false);
+    }
+
+    private static string Shape(string input, bool farsi)
+    {
+        var output = new StringBuilder(input.Length);
+        for (int i = 0; i < input.Length; i++)
+        {
+            char letter = input[i];
+            bool joinsPrevious = i > 0 && FormsOf(input[i - 1]) == 4;
+            if (letter == '\u0644' && i + 1 < input.Length && LamAlef.TryGetValue(input[i + 1], out int ligature))
+            {
+                output.Append((char)(ligature + (joinsPrevious ? 1 : 0)));
+                i++;
+            }
+            else if (Letters.TryGetValue(letter, out var shape))
+            {
+                joinsPrevious &= shape.Forms > 1;
+                bool joinsNext = shape.Forms == 4 && i + 1 < input.Length && FormsOf(input[i + 1]) > 1;
+                int form = joinsNext ? (joinsPrevious ? 3 : 2) : (joinsPrevious ? 1 : 0);
+                bool yehAtEnd = form < 2 && (letter == '\u064A' || letter == '\u06CC');
+                output.Append((char)((yehAtEnd ? (farsi ? 0xFBFC : 0xFEF1) : shape.Isolated) + form));
+            }
+            else
+            {
+                output.Append(letter);
+            }
+        }
+        return output.ToString();
+    }
+
+    private static int FormsOf(char letter)
+    {
+        return Letters.TryGetValue(letter, out var shape) ? shape.Forms : 0;
+    }
+
+    private static string Reorder(string text, bool everyLine)
+    {
+        var lines = text.Split('\n').Select(line => everyLine || line.Any(IsRightToLeftLetter) ? ReorderLine(line) : line);
+        return string.Join('\n', lines);
+    }
+
+    /// <summary>
+    /// Reverses the line, but for runs of left-to-right characters, which keep their order;
+    /// a single space between two of them belongs to their run.
+    /// </summary>
+    private static string ReorderLine(string line)
+    {
+        var pieces = new List<string>();
+        for (int start = 0, end; start < line.Length; start = end)
+        {
+            end = Next(line, start);
+            if (IsLeftToRight(line, start))
+            {
+                while (end < line.Length && (IsLeftToRight(line, end) || line[end] == ' ' && end + 1 < line.Length && IsLeftToRight(line, end + 1)))
+                    end = Next(line, end);
+            }
+            pieces.Add(line[start..end]);
+        }
+        pieces.Reverse();
+        return string.Concat(pieces);
+    }
+
+    /// <summary>
+    /// The index after the character at <paramref name="index"/>, which may be a surrogate pair.
+    /// </summary>
+    private static int Next(string text, int index)
+    {
+        return index + (char.IsSurrogatePair(text, index) ? 2 : 1);
+    }
+
+    private static bool IsLeftToRight(string text, int index)
+    {
+        return char.IsLetter(text, index) && !IsRightToLeft(text[index]) || FastStringBuilder.stopUnicodes && char.IsDigit(text, index);
+    }
+
+    private static bool IsRightToLeftLetter(char c)
+    {
+        return char.IsLetter(c) && IsRightToLeft(c);
+    }
+
+    /// <summary>
+    /// Whether the character is in the Hebrew or Arabic blocks, or among their presentation forms.
+    /// </summary>
+    private static bool IsRightToLeft(char c)
+    {
+        return c >= '\u0590' && c <= '\u06FF' || c >= '\uFB1D' && c <= '\uFDFF' || c >= '\uFE70' && c <= '\uFEFF';
+    }
+}
