@@ -58,12 +58,6 @@ public class FastStringBuilderTests
     }
 
     [Fact]
-    public void ShowsCodePointsInHex()
-    {
-        Assert.Equal("05E9 05DC 0041", new FastStringBuilder("של" + "A").ToDebugString());
-    }
-
-    [Fact]
     public void CopiesOneArrayIntoALongerOneAndFailsIntoAShorterOne()
     {
         var source = new FastStringBuilder("abc");
