@@ -13,6 +13,7 @@ var component = new RTLTextMeshPro
     forceFix = args.Contains("--force"),
     farsi = args.Contains("--farsi"),
     preserveNumbers = args.Contains("--numbers"),
+    fixTags = args.Contains("--tags"),
 };
 component.OnEnable();
 

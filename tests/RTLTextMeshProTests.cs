@@ -8,9 +8,9 @@ public class RTLTextMeshProTests
     /// <summary>
     /// Does the host's part: creates the component, sets its fields, enables it and gives it the text.
     /// </summary>
-    private static RTLTextMeshPro Show(string text, bool forceFix = false, bool farsi = false, bool preserveNumbers = false)
+    private static RTLTextMeshPro Show(string text, bool forceFix = false, bool farsi = false, bool preserveNumbers = false, bool fixTags = false)
     {
-        var component = new RTLTextMeshPro { forceFix = forceFix, farsi = farsi, preserveNumbers = preserveNumbers };
+        var component = new RTLTextMeshPro { forceFix = forceFix, farsi = farsi, preserveNumbers = preserveNumbers, fixTags = fixTags };
         component.OnEnable();
         component.text = text;
         return component;
@@ -28,6 +28,13 @@ public class RTLTextMeshProTests
     {
         Assert.Equal("Hello World!", Show("Hello World!").text);
         Assert.Equal("!Hello", Show("Hello!", forceFix: true).text);
+    }
+
+    [Fact]
+    public void KeepsRichTextTagsWholeAroundTheirTextWhenAsked()
+    {
+        Assert.Equal("םלוע <b>םולש</b>", Show("<b>שלום</b> עולם", fixTags: true).text);
+        Assert.Equal("<color=red>Hello <b>big</b> World</color> \uFEE1\uFEFC\uFEB3", Show("سلام <color=red>Hello <b>big</b> World</color>", forceFix: true, fixTags: true).text);
     }
 
     [Fact]

@@ -43,20 +43,20 @@ public static class RTLFixer
     /// </summary>
     /// <param name="input">The text to fix; null gives an empty string.</param>
     /// <param name="farsi">Whether Yeh takes the Farsi form at its isolated and final forms.</param>
-    /// <param name="useHinduNumbers">Every caller passes false: digits stay as they are written.</param>
-    public static string Fix(string input, bool farsi, bool useHinduNumbers)
+    /// <param name="fixTags">Whether rich-text tags such as &lt;b&gt; stay whole and go on enclosing their text.</param>
+    public static string Fix(string input, bool farsi, bool fixTags)
     {
-        return Reorder(Shape(input ?? string.Empty, farsi), true);
+        return Reorder(Shape(input ?? string.Empty, farsi), true, fixTags);
     }
 
     /// <summary>
     /// Puts each line that holds a Hebrew or Arabic letter into visual order, and leaves the others as they are.
     /// </summary>
     /// <param name="input">The text to fix; null gives an empty string.</param>
-    /// <param name="useHinduNumbers">Every caller passes false: digits stay as they are written.</param>
-    public static string HebrewFix(string input, bool useHinduNumbers)
+    /// <param name="fixTags">Whether rich-text tags such as &lt;b&gt; stay whole and go on enclosing their text.</param>
+    public static string HebrewFix(string input, bool fixTags)
     {
-        return Reorder(input ?? string.Empty, false);
+        return Reorder(input ?? string.Empty, false, fixTags);
     }
 
     private static string Shape(string input, bool farsi)
@@ -92,39 +92,94 @@ public static class RTLFixer
         return Letters.TryGetValue(letter, out var shape) ? shape.Forms : 0;
     }
 
-    private static string Reorder(string text, bool everyLine)
+    private static string Reorder(string text, bool everyLine, bool fixTags)
     {
-        var lines = text.Split('\n').Select(line => everyLine || line.Any(IsRightToLeftLetter) ? ReorderLine(line) : line);
+        var lines = text.Split('\n').Select(line => everyLine || line.Any(IsRightToLeftLetter) ? ReorderLine(line, fixTags) : line);
         return string.Join('\n', lines);
     }
 
     /// <summary>
     /// Reverses the line, but for runs of left-to-right characters, which keep their order;
-    /// a single space between two of them belongs to their run.
+    /// a single space between two of them belongs to their run. With <paramref name="fixTags"/>, each
+    /// rich-text tag is one piece, and so is part of a run that goes on after it.
     /// </summary>
-    private static string ReorderLine(string line)
+    private static string ReorderLine(string line, bool fixTags)
     {
         var pieces = new List<string>();
         for (int start = 0, end; start < line.Length; start = end)
         {
-            end = Next(line, start);
+            end = Next(line, start, fixTags);
             if (IsLeftToRight(line, start))
             {
-                while (end < line.Length && (IsLeftToRight(line, end) || line[end] == ' ' && end + 1 < line.Length && IsLeftToRight(line, end + 1)))
-                    end = Next(line, end);
+                while (SkipTags(line, end, fixTags) is int next && next < line.Length && (IsLeftToRight(line, next)
+                    || line[next] == ' ' && SkipTags(line, next + 1, fixTags) is int after && after < line.Length && IsLeftToRight(line, after)))
+                    end = Next(line, next, false);
             }
             pieces.Add(line[start..end]);
         }
+        if (fixTags)
+            SwapTagPairs(pieces);
         pieces.Reverse();
         return string.Concat(pieces);
     }
 
     /// <summary>
-    /// The index after the character at <paramref name="index"/>, which may be a surrogate pair.
+    /// Swaps each opening tag with the closing tag of the same name that follows it, so that the pair
+    /// still encloses its text once the pieces are reversed.
     /// </summary>
-    private static int Next(string text, int index)
+    private static void SwapTagPairs(List<string> pieces)
     {
-        return index + (char.IsSurrogatePair(text, index) ? 2 : 1);
+        var open = new List<int>();
+        for (int i = 0; i < pieces.Count; i++)
+        {
+            if (TagEnd(pieces[i], 0) != pieces[i].Length)
+                continue;
+            if (pieces[i][1] != '/')
+            {
+                open.Add(i);
+                continue;
+            }
+            int match = open.FindLastIndex(o => TagName(pieces[o]) == TagName(pieces[i]));
+            if (match >= 0)
+            {
+                (pieces[open[match]], pieces[i]) = (pieces[i], pieces[open[match]]);
+                open.RemoveRange(match, open.Count - match);
+            }
+        }
+    }
+
+    private static string TagName(string tag)
+    {
+        return tag.TrimStart('<', '/').Split('=', ' ', '>')[0];
+    }
+
+    /// <summary>
+    /// The index after the rich-text tag that starts at <paramref name="index"/>, or -1 when none does:
+    /// a tag opens with '&lt;' that no space follows, and ends at the next '&gt;'.
+    /// </summary>
+    private static int TagEnd(string text, int index)
+    {
+        int close = text[index] == '<' && index + 1 < text.Length && text[index + 1] != ' ' ? text.IndexOf('>', index + 1) : -1;
+        return close < 0 ? -1 : close + 1;
+    }
+
+    /// <summary>
+    /// The index after any tags that start at <paramref name="index"/>, when tags are fixed.
+    /// </summary>
+    private static int SkipTags(string text, int index, bool fixTags)
+    {
+        while (fixTags && index < text.Length && TagEnd(text, index) > 0)
+            index = TagEnd(text, index);
+        return index;
+    }
+
+    /// <summary>
+    /// The index after the character at <paramref name="index"/>, which may be a surrogate pair,
+    /// or after the tag that starts there when tags are fixed.
+    /// </summary>
+    private static int Next(string text, int index, bool fixTags)
+    {
+        return fixTags && TagEnd(text, index) > 0 ? TagEnd(text, index) : index + (char.IsSurrogatePair(text, index) ? 2 : 1);
     }
 
     private static bool IsLeftToRight(string text, int index)

@@ -114,9 +114,9 @@ public class RTLTextMeshPro : TMPro.TextMeshProUGUI
             FastStringBuilder.stopUnicodes = true;
         
         if (forceFix)
-            finalText = RTLSupport.RTLFixer.Fix(input, farsi, false);
+            finalText = RTLSupport.RTLFixer.Fix(input, farsi, fixTags);
         else
-            finalText = RTLSupport.RTLFixer.HebrewFix(input, false);
+            finalText = RTLSupport.RTLFixer.HebrewFix(input, fixTags);
         
         return finalText.ToString();
     }
