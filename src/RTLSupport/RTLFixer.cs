@@ -101,7 +101,7 @@ public static class RTLFixer
     /// <summary>
     /// Reverses the line, but for runs of left-to-right characters, which keep their order;
     /// a single space between two of them belongs to their run. With <paramref name="fixTags"/>, each
-    /// rich-text tag is one piece, and so is part of a run that goes on after it.
+    /// rich-text tag is a piece of its own, or part of a run that goes on after it.
     /// </summary>
     private static string ReorderLine(string line, bool fixTags)
     {
