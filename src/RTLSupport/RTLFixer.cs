@@ -184,7 +184,7 @@ public static class RTLFixer
 
     private static bool IsLeftToRight(string text, int index)
     {
-        return char.IsLetter(text, index) && !IsRightToLeft(text[index]) || FastStringBuilder.stopUnicodes && char.IsDigit(text, index);
+        return char.IsLetter(text, index) && !IsRightToLeft(text[index]) || FastStringBuilder.preserveNumbers && char.IsDigit(text, index);
     }
 
     private static bool IsRightToLeftLetter(char c)

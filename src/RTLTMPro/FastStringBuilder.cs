@@ -50,7 +50,7 @@ namespace RTLTMPro
         /// <summary>
         /// Whether RTLSupport.RTLFixer keeps digits in their own order, as left-to-right text.
         /// </summary>
-        public static bool stopUnicodes;
+        public static bool preserveNumbers;
 
         public unsafe int Length
         {

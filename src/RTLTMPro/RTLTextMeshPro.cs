@@ -108,10 +108,7 @@ public class RTLTextMeshPro : TMPro.TextMeshProUGUI
     /// <param name="input">The string that will be transformed.</param>
     public string GetFixedText(string input)
     {
-        if (!preserveNumbers)
-            FastStringBuilder.stopUnicodes = false;
-        else
-            FastStringBuilder.stopUnicodes = true;
+        FastStringBuilder.preserveNumbers = preserveNumbers;
         
         if (forceFix)
             finalText = RTLSupport.RTLFixer.Fix(input, farsi, fixTags);
