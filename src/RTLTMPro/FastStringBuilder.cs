@@ -74,7 +74,7 @@ namespace RTLTMPro
             IntPtr intPtr = default(IntPtr);
             IntPtr* value = stackalloc IntPtr[1];
             *value = IL2CPP.ManagedStringToIl2Cpp(text);
-            IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(FastStringBuilder.NativeMethodInfoPtr__ctor_Public_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)value, ref intPtr);
+            IL2CPP.il2cpp_runtime_invoke(FastStringBuilder.NativeMethodInfoPtr__ctor_Public_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)value, ref intPtr);
             Il2CppException.RaiseExceptionIfNecessary(intPtr);
         }
 
@@ -85,7 +85,7 @@ namespace RTLTMPro
             IntPtr intPtr = default(IntPtr);
             IntPtr* value = stackalloc IntPtr[1];
             *value = IL2CPP.Il2CppObjectBaseToPtr(x);
-            IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(FastStringBuilder.NativeMethodInfoPtr_op_Implicit_Public_Static_String_FastStringBuilder_0, (IntPtr)0, (void**)value, ref intPtr);
+            IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(FastStringBuilder.NativeMethodInfoPtr_op_Implicit_Public_Static_String_FastStringBuilder_0, IntPtr.Zero, (void**)value, ref intPtr);
             Il2CppException.RaiseExceptionIfNecessary(intPtr);
             return IL2CPP.Il2CppStringToManaged(intPtr2);
         }
@@ -97,10 +97,9 @@ namespace RTLTMPro
             IntPtr intPtr = default(IntPtr);
             IntPtr* value = stackalloc IntPtr[1];
             *value = IL2CPP.ManagedStringToIl2Cpp(x);
-            IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(FastStringBuilder.NativeMethodInfoPtr_op_Implicit_Public_Static_FastStringBuilder_String_0, (IntPtr)0, (void**)value, ref intPtr);
+            IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(FastStringBuilder.NativeMethodInfoPtr_op_Implicit_Public_Static_FastStringBuilder_String_0, IntPtr.Zero, (void**)value, ref intPtr);
             Il2CppException.RaiseExceptionIfNecessary(intPtr);
-            IntPtr ptr = intPtr2;
-            return (intPtr2 == IntPtr.Zero) ? null : Il2CppObjectPool.Get<FastStringBuilder>(ptr);
+            return (intPtr2 == IntPtr.Zero) ? null : Il2CppObjectPool.Get<FastStringBuilder>(intPtr2);
         }
 
         [CallerCount(4)]
@@ -111,7 +110,7 @@ namespace RTLTMPro
             IntPtr intPtr = default(IntPtr);
             IntPtr* value = stackalloc IntPtr[1];
             *value = IL2CPP.ManagedStringToIl2Cpp(text);
-            IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(FastStringBuilder.NativeMethodInfoPtr_SetValue_Public_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)value, ref intPtr);
+            IL2CPP.il2cpp_runtime_invoke(FastStringBuilder.NativeMethodInfoPtr_SetValue_Public_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)value, ref intPtr);
             Il2CppException.RaiseExceptionIfNecessary(intPtr);
         }
 
@@ -123,7 +122,7 @@ namespace RTLTMPro
             IntPtr intPtr = default(IntPtr);
             IntPtr* value = stackalloc IntPtr[1];
             *value = IL2CPP.Il2CppObjectBaseToPtr(other);
-            IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(FastStringBuilder.NativeMethodInfoPtr_SetValue_Public_Void_FastStringBuilder_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)value, ref intPtr);
+            IL2CPP.il2cpp_runtime_invoke(FastStringBuilder.NativeMethodInfoPtr_SetValue_Public_Void_FastStringBuilder_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)value, ref intPtr);
             Il2CppException.RaiseExceptionIfNecessary(intPtr);
         }
 
@@ -134,7 +133,7 @@ namespace RTLTMPro
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             IntPtr intPtr = default(IntPtr);
             IntPtr* value = null;
-            IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(FastStringBuilder.NativeMethodInfoPtr_Reverse_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)value, ref intPtr);
+            IL2CPP.il2cpp_runtime_invoke(FastStringBuilder.NativeMethodInfoPtr_Reverse_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)value, ref intPtr);
             Il2CppException.RaiseExceptionIfNecessary(intPtr);
         }
 
@@ -171,7 +170,7 @@ namespace RTLTMPro
             IntPtr* ptr = stackalloc IntPtr[2];
             *ptr = IL2CPP.Il2CppObjectBaseToPtr(oldStr);
             ptr[1] = IL2CPP.Il2CppObjectBaseToPtr(newStr);
-            IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(FastStringBuilder.NativeMethodInfoPtr_Replace_Public_Void_FastStringBuilder_FastStringBuilder_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
+            IL2CPP.il2cpp_runtime_invoke(FastStringBuilder.NativeMethodInfoPtr_Replace_Public_Void_FastStringBuilder_FastStringBuilder_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
             Il2CppException.RaiseExceptionIfNecessary(intPtr);
         }
 
@@ -181,7 +180,7 @@ namespace RTLTMPro
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             IntPtr intPtr = default(IntPtr);
             IntPtr* value = null;
-            IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(FastStringBuilder.NativeMethodInfoPtr_Clear_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)value, ref intPtr);
+            IL2CPP.il2cpp_runtime_invoke(FastStringBuilder.NativeMethodInfoPtr_Clear_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)value, ref intPtr);
             Il2CppException.RaiseExceptionIfNecessary(intPtr);
         }
 
@@ -193,7 +192,7 @@ namespace RTLTMPro
             IntPtr* ptr = stackalloc IntPtr[2];
             *ptr = IL2CPP.Il2CppObjectBaseToPtr(src);
             ptr[1] = IL2CPP.Il2CppObjectBaseToPtr(dst);
-            IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(FastStringBuilder.NativeMethodInfoPtr_Copy_Private_Static_Void_Il2CppStructArray_1_Int32_Il2CppStructArray_1_Int32_0, (IntPtr)0, (void**)ptr, ref intPtr);
+            IL2CPP.il2cpp_runtime_invoke(FastStringBuilder.NativeMethodInfoPtr_Copy_Private_Static_Void_Il2CppStructArray_1_Int32_Il2CppStructArray_1_Int32_0, IntPtr.Zero, (void**)ptr, ref intPtr);
             Il2CppException.RaiseExceptionIfNecessary(intPtr);
         }
 
@@ -205,12 +204,11 @@ namespace RTLTMPro
         {
             get
             {
-                IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(FastStringBuilder.NativeFieldInfoPtr_length));
-                return *(int*)intPtr;
+                return *(int*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(FastStringBuilder.NativeFieldInfoPtr_length));
             }
             set
             {
-                *(int*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(FastStringBuilder.NativeFieldInfoPtr_length)) = value;
+                *(int*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(FastStringBuilder.NativeFieldInfoPtr_length)) = value;
             }
         }
 
@@ -218,14 +216,13 @@ namespace RTLTMPro
         {
             get
             {
-                IntPtr ptr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(FastStringBuilder.NativeFieldInfoPtr_array));
-                IntPtr ptr2 = *(IntPtr*)ptr;
-                return (ptr2 == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppStructArray<int>>(ptr2);
+                IntPtr ptr = *(IntPtr*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(FastStringBuilder.NativeFieldInfoPtr_array));
+                return (ptr == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppStructArray<int>>(ptr);
             }
             set
             {
                 IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(FastStringBuilder.NativeFieldInfoPtr_array)), IL2CPP.Il2CppObjectBaseToPtr(value));
+                IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + IL2CPP.il2cpp_field_get_offset(FastStringBuilder.NativeFieldInfoPtr_array)), IL2CPP.Il2CppObjectBaseToPtr(value));
             }
         }
 
@@ -233,12 +230,11 @@ namespace RTLTMPro
         {
             get
             {
-                IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(FastStringBuilder.NativeFieldInfoPtr_capacity));
-                return *(int*)intPtr;
+                return *(int*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(FastStringBuilder.NativeFieldInfoPtr_capacity));
             }
             set
             {
-                *(int*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(FastStringBuilder.NativeFieldInfoPtr_capacity)) = value;
+                *(int*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(FastStringBuilder.NativeFieldInfoPtr_capacity)) = value;
             }
         }
 
